@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Functions;
+using HtmlAgilityPack;
+
+namespace Teeboost_Fenvarex
+{
+    public class Teesearch
+    {
+        private const string TEE_URL = "http://teeview.phatograph.com/?commit=Search&page=[pagenum]&q=[term]";
+        public SearchUpdateDelegate SearchUpdated;
+        public SearchFinishedDelegate SearchFinished;
+        public string Term;
+        public List<SearchData> AllData;
+        public Teesearch(string term)
+        {
+            this.Term = term;
+        }
+        public void Search()
+        {
+            bool cont = true;
+            string term = Extensions.URLEncode(Term);
+            int pagenum = 1;
+            AllData = new List<SearchData>();
+            // The loop ends only on the no-result page or on a non-timeout exception; a timeout
+            // retries the same page with no limit.
+            while(cont)
+            {
+                try
+                {
+                    string tee = TEE_URL.Replace("[pagenum]", pagenum.ToString()).Replace("[term]", term);
+                    // 25000 is passed as the timeout for the page request.
+                    string htmld = Functions.Functions.GetWebPageData(tee, 25000);
+                    // The end of results is detected by this exact marker text, so a change on the
+                    // site would keep paging until an error stops it.
+                    if (!htmld.Contains("<strong>No result! Try another search.</strong>"))
+                    {
+                        // The page number advances only after a page with results, so a retried
+                        // timeout fetches the same page again.
+                        pagenum++;
+                        List<SearchData> data = GetSearchData(htmld);
+                        AllData.AddRange(data);
+                        if (SearchUpdated != null)
+                        {
+                            // Called on the searching thread with only this page's items, while
+                            // AllData holds the running total.
+                            SearchUpdated(data);
+                        }
+                    }
+                    else
+                    {
+                        cont = false;
+                    }
+
+                }
+                catch (TimeoutException)
+                {
+
+                }
+                catch (Exception)
+                {
+                    // A parse failure on any item also lands here and ends the whole search,
+                    // dropping the rest of that page.
+                    cont = false;
+                }
+            }
+            // search is finished
+            if (SearchFinished != null)
+            {
+                // Raised on every exit path, including after an error.
+                SearchFinished();
+            }
+        }
+
+        private List<SearchData> GetSearchData(string html)
+        {
+            HtmlDocument hdoc = new HtmlDocument();
+            hdoc.LoadHtml(html);
+            List<SearchData> dt = new List<SearchData>();
+            HtmlNodeCollection nods = hdoc.DocumentNode.SelectNodes(".//div[contains(@class, 'tee')]");
+            if (nods != null)
+            {
+                foreach(HtmlNode node in nods)
+                {
+                    SearchData sdata = new SearchData();
+                  
+                    var img = node.SelectSingleNode(".//img");
+                    // Every item must have an img with src and data-back, a caption h3 with a link
+                    // and a p, or a NullReferenceException ends the search.
+                    string frontimg = img.Attributes["src"].Value;
+                    string backimg = img.Attributes["data-back"].Value;
+
+                    string title = node.SelectSingleNode(".//div[contains(@class, 'caption')]//h3").InnerText;
+                    string url = node.SelectSingleNode(".//div[contains(@class, 'caption')]//h3//a").Attributes["href"].Value;
+                    var priceh = node.SelectSingleNode(".//h4");
+
+                    if (priceh != null)
+                    {
+                        string pricex = priceh.InnerText;
+                        pricex = pricex.Replace("$", "");
+                        // The price heading is split on commas after removing "$", so "$20,$25"
+                        // gives [20, 25]; a decimal price makes Convert.ToInt32 throw.
+                        string[] allprice = pricex.Split(new char[] { ',' });
+                        sdata.Prices = new List<int>();
+                        foreach (string alpr in allprice)
+                        {
+                            sdata.Prices.Add(Convert.ToInt32(alpr));
+                        }
+                    }
+                    else
+                    {
+                        sdata.Prices = new List<int>();
+                    }
+                    var p = node.SelectSingleNode(".//p");
+                    string p_t = p.InnerText;
+                    string pTrim = p_t.Trim();
+                    // The trimmed paragraph is read line by line: line 0 holds "sold / tip", and
+                    // line 2, if present, holds the status.
+                    var pks = pTrim.Split(new char[] { '\n' });
+                    string q_sold = pks[0];
+                    string status = "";
+                    if (pks.Count() >= 3)
+                    {
+                        status = pks[2];
+                    }
+
+                    // Both wordings of the expiry message are stored as one text, so stored
+                    // statuses can be compared as equal.
+                    status = status.Replace("This campaign was expired", "This campaign has expired");
+
+                    string sold = q_sold.Split(new char[] { '/' })[0].Trim();
+                    // Line 0 must contain "/", otherwise the index [1] is out of range; for
+                    // example "12 / 30" gives sold 12 and tip 30.
+                    string qty = q_sold.Split(new char[] { '/' })[1].Trim();
+                    sdata.FrontImage = frontimg;
+                    sdata.BackImage = backimg;
+                    sdata.Title = title;
+                    sdata.Status = status;
+                    sdata.SoldQty = Convert.ToInt32(sold);
+                    sdata.TipQty = Convert.ToInt32(qty);
+                    sdata.URL = url;
+                    dt.Add(sdata);
+                }
+            }
+
+            return dt;
+        }
+
+
+        public delegate void SearchUpdateDelegate(List<SearchData> data);
+        public delegate void SearchFinishedDelegate();
+
+        public class SearchData
+        {
+            /// <summary>
+            /// ID is set only when read from the database; search results leave it at 0.
+            /// </summary>
+            public int ID;
+            public string URL;
+            public string Title;
+            public string FrontImage;
+            public string BackImage;
+            public int SoldQty;
+            public int TipQty;
+            public string Status;
+            public List<int> Prices;
+        }
+    }    
+}
