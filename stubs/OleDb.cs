@@ -57,7 +57,6 @@ namespace System.Data.OleDb
 
         public object Value
         {
-            get { return Sqlite.Value; }
             set { Sqlite.Value = value; }
         }
     }
