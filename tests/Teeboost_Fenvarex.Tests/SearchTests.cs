@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Teeboost_Fenvarex.Tests
 {
-    /// <summary>Starts the search site's stand-in (stubs/teeview) and points the default proxy at it.</summary>
+    /// <summary>Starts the search site's stand-in (stubs/teeview) on a free port; Proxy points at it.</summary>
     public class TeeviewFixture : IDisposable
     {
         private readonly Process server;
