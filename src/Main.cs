@@ -38,7 +38,8 @@ namespace Teeboost_Fenvarex
             search.SearchFinished = () => BeginInvoke((Action)(() =>
             {
                 btnSearch.Enabled = true;
-                lblStatus.Text = search.AllData.Count + " results";
+                lblStatus.Text = search.AllData.Count + " results" +
+                    (search.Error != null ? "; the search stopped: " + search.Error.Message : "");
             }));
             new Thread(search.Search) { IsBackground = true }.Start();
         }

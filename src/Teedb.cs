@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.OleDb;
+using System.Globalization;
 
 namespace Teeboost_Fenvarex
 {
@@ -45,17 +46,17 @@ namespace Teeboost_Fenvarex
             }
             return data;
         }
-        private static List<int> GetPrices(string prices)
+        private static List<decimal> GetPrices(string prices)
         {
-            List<int> data = new List<int>();
-            // An empty or blank column gives an empty list; Convert.ToInt32 allows the leading
+            List<decimal> data = new List<decimal>();
+            // An empty or blank column gives an empty list; Convert.ToDecimal allows the leading
             // space left by the ", " separator.
             string[] pr = prices.Trim().Split(new char[]{','}, StringSplitOptions.RemoveEmptyEntries);
             if (pr.Count() > 0)
             {
                 foreach (string pp in pr)
                 {
-                    data.Add(Convert.ToInt32(pp));
+                    data.Add(Convert.ToDecimal(pp, CultureInfo.InvariantCulture));
                 }
             }
 
@@ -99,14 +100,14 @@ namespace Teeboost_Fenvarex
                 });
             }
         }
-        private static string GetPricesString(List<int> prices)
+        private static string GetPricesString(List<decimal> prices)
         {
             string full = "";
-            foreach (int pr in prices)
+            foreach (decimal pr in prices)
             {
                 // For example [10, 15] gives "10, 15, " before the trailing ", " is cut to "10,
                 // 15".
-                full = full + pr.ToString() + ", ";
+                full = full + pr.ToString(CultureInfo.InvariantCulture) + ", ";
             }
             if(full.Length > 0)
                 full = full.Substring(0, full.Length - 2);

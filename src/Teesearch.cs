@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Functions;
 using HtmlAgilityPack;
@@ -13,6 +14,8 @@ namespace Teeboost_Fenvarex
         public SearchFinishedDelegate SearchFinished;
         public string Term;
         public List<SearchData> AllData;
+        // The error that ended the last search early, or null when it ran to the no-result page.
+        public Exception Error;
         public Teesearch(string term)
         {
             this.Term = term;
@@ -22,9 +25,11 @@ namespace Teeboost_Fenvarex
             bool cont = true;
             string term = Extensions.URLEncode(Term);
             int pagenum = 1;
+            int timeouts = 0;
             AllData = new List<SearchData>();
-            // The loop ends only on the no-result page or on a non-timeout exception; a timeout
-            // retries the same page with no limit.
+            Error = null;
+            // The loop ends on the no-result page, on a non-timeout exception, or when the same
+            // page has timed out 3 times in a row; an earlier timeout retries that page.
             while(cont)
             {
                 try
@@ -39,6 +44,7 @@ namespace Teeboost_Fenvarex
                         // The page number advances only after a page with results, so a retried
                         // timeout fetches the same page again.
                         pagenum++;
+                        timeouts = 0;
                         List<SearchData> data = GetSearchData(htmld);
                         AllData.AddRange(data);
                         if (SearchUpdated != null)
@@ -54,21 +60,26 @@ namespace Teeboost_Fenvarex
                     }
 
                 }
-                catch (TimeoutException)
+                catch (TimeoutException ex)
                 {
-
+                    if (++timeouts >= 3)
+                    {
+                        Error = ex;
+                        cont = false;
+                    }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // A parse failure on any item also lands here and ends the whole search,
-                    // dropping the rest of that page.
+                    // dropping the rest of that page; Error tells the caller.
+                    Error = ex;
                     cont = false;
                 }
             }
             // search is finished
             if (SearchFinished != null)
             {
-                // Raised on every exit path, including after an error.
+                // Raised on every exit path, including after an error, which Error then holds.
                 SearchFinished();
             }
         }
@@ -91,7 +102,7 @@ namespace Teeboost_Fenvarex
                     string frontimg = img.Attributes["src"].Value;
                     string backimg = img.Attributes["data-back"].Value;
 
-                    string title = node.SelectSingleNode(".//div[contains(@class, 'caption')]//h3").InnerText;
+                    string title = HtmlEntity.DeEntitize(node.SelectSingleNode(".//div[contains(@class, 'caption')]//h3").InnerText);
                     string url = node.SelectSingleNode(".//div[contains(@class, 'caption')]//h3//a").Attributes["href"].Value;
                     var priceh = node.SelectSingleNode(".//h4");
 
@@ -99,18 +110,18 @@ namespace Teeboost_Fenvarex
                     {
                         string pricex = priceh.InnerText;
                         pricex = pricex.Replace("$", "");
-                        // The price heading is split on commas after removing "$", so "$20,$25"
-                        // gives [20, 25]; a decimal price makes Convert.ToInt32 throw.
+                        // The price heading is split on commas after removing "$", so "$20,$27.50"
+                        // gives [20, 27.50].
                         string[] allprice = pricex.Split(new char[] { ',' });
-                        sdata.Prices = new List<int>();
+                        sdata.Prices = new List<decimal>();
                         foreach (string alpr in allprice)
                         {
-                            sdata.Prices.Add(Convert.ToInt32(alpr));
+                            sdata.Prices.Add(Convert.ToDecimal(alpr, CultureInfo.InvariantCulture));
                         }
                     }
                     else
                     {
-                        sdata.Prices = new List<int>();
+                        sdata.Prices = new List<decimal>();
                     }
                     var p = node.SelectSingleNode(".//p");
                     string p_t = p.InnerText;
@@ -164,7 +175,7 @@ namespace Teeboost_Fenvarex
             public int SoldQty;
             public int TipQty;
             public string Status;
-            public List<int> Prices;
+            public List<decimal> Prices;
         }
     }    
 }

@@ -12,14 +12,14 @@ namespace Teeboost_Fenvarex.Tests
         {
             File.Delete(Globals.GetAppDir(Globals.DB_FILE));
             Teedb.InsertBookmark(new Teesearch.SearchData { URL = "http://a/1", Title = "One", FrontImage = "f1",
-                BackImage = "b1", SoldQty = 1250, TipQty = 40, Status = "", Prices = new List<int> { 10, 15 } });
+                BackImage = "b1", SoldQty = 1250, TipQty = 40, Status = "", Prices = new List<decimal> { 10, 15 } });
             Teedb.InsertBookmark(new Teesearch.SearchData { URL = "http://a/2", Title = "Two", FrontImage = "f2",
-                BackImage = "b2", SoldQty = 3, TipQty = 10, Status = "This campaign has expired", Prices = new List<int>() });
+                BackImage = "b2", SoldQty = 3, TipQty = 10, Status = "This campaign has expired", Prices = new List<decimal>() });
 
             List<Teesearch.SearchData> all = Teedb.GetBookmarks();
             Assert.Equal(new[] { 1, 2 }, all.Select(b => b.ID));
             Assert.Equal(new[] { "http://a/1", "http://a/2" }, all.Select(b => b.URL));
-            Assert.Equal(new[] { 10, 15 }, all[0].Prices);
+            Assert.Equal(new decimal[] { 10, 15 }, all[0].Prices);
             Assert.Empty(all[1].Prices);
             Assert.Equal(1250, all[0].SoldQty);
             Assert.Equal(40, all[0].TipQty);

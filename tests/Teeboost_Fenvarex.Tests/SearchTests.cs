@@ -81,7 +81,7 @@ namespace Teeboost_Fenvarex.Tests
 
             Teesearch.SearchData first = search.AllData[0];
             Assert.Equal("Grumpy Cat Morning Club", first.Title);
-            Assert.Equal(new[] { 20, 25 }, first.Prices);
+            Assert.Equal(new decimal[] { 20, 25 }, first.Prices);
             Assert.Equal(1250, first.SoldQty);
             Assert.Equal(40, first.TipQty);
             Assert.Equal("", first.Status);
@@ -89,6 +89,7 @@ namespace Teeboost_Fenvarex.Tests
             Assert.EndsWith("-front.png", first.FrontImage);
             Assert.EndsWith("-back.png", first.BackImage);
             Assert.Empty(search.AllData.Single(d => d.Title == "Cat Mom Forever").Prices);
+            Assert.Contains(search.AllData, d => d.Title == "Coffee & Cats");
             Assert.Equal("This campaign has expired", search.AllData.Single(d => d.Title == "Cat Nap Champion").Status);
 
             // A term with no results ends with nothing added and no update.
