@@ -28,7 +28,7 @@ namespace Teeboost_Fenvarex
             string cs = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=";
             // Opens the bookmark database next to the executable, not in a user data folder, so
             // the directory must be writable.
-            OleDbConnection cnn = new OleDbConnection(cs + Globals.GetAppDir("teeboost.mdb"));
+            OleDbConnection cnn = new OleDbConnection(cs + Globals.GetAppDir(Globals.DB_FILE));
             cnn.Open();
             return cnn; 
         }
