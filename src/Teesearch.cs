@@ -34,18 +34,18 @@ namespace Teeboost_Fenvarex
             {
                 try
                 {
-                    string tee = TEE_URL.Replace("[pagenum]", pagenum.ToString()).Replace("[term]", term);
+                    string pageUrl = TEE_URL.Replace("[pagenum]", pagenum.ToString()).Replace("[term]", term);
                     // 25000 is passed as the timeout for the page request.
-                    string htmld = Functions.Functions.GetWebPageData(tee, 25000);
+                    string html = Functions.Functions.GetWebPageData(pageUrl, 25000);
                     // The end of results is detected by this exact marker text, so a change on the
                     // site would keep paging until an error stops it.
-                    if (!htmld.Contains("<strong>No result! Try another search.</strong>"))
+                    if (!html.Contains("<strong>No result! Try another search.</strong>"))
                     {
                         // The page number advances only after a page with results, so a retried
                         // timeout fetches the same page again.
                         pagenum++;
                         timeouts = 0;
-                        List<SearchData> data = GetSearchData(htmld);
+                        List<SearchData> data = GetSearchData(html);
                         AllData.AddRange(data);
                         if (SearchUpdated != null)
                         {
@@ -89,10 +89,10 @@ namespace Teeboost_Fenvarex
             HtmlDocument hdoc = new HtmlDocument();
             hdoc.LoadHtml(html);
             List<SearchData> dt = new List<SearchData>();
-            HtmlNodeCollection nods = hdoc.DocumentNode.SelectNodes(".//div[contains(@class, 'tee')]");
-            if (nods != null)
+            HtmlNodeCollection nodes = hdoc.DocumentNode.SelectNodes(".//div[contains(@class, 'tee')]");
+            if (nodes != null)
             {
-                foreach(HtmlNode node in nods)
+                foreach(HtmlNode node in nodes)
                 {
                     SearchData sdata = new SearchData();
                   
@@ -108,15 +108,15 @@ namespace Teeboost_Fenvarex
 
                     if (priceh != null)
                     {
-                        string pricex = priceh.InnerText;
-                        pricex = pricex.Replace("$", "");
+                        string priceText = priceh.InnerText;
+                        priceText = priceText.Replace("$", "");
                         // The price heading is split on commas after removing "$", so "$20,$27.50"
                         // gives [20, 27.50].
-                        string[] allprice = pricex.Split(new char[] { ',' });
+                        string[] allprice = priceText.Split(new char[] { ',' });
                         sdata.Prices = new List<decimal>();
-                        foreach (string alpr in allprice)
+                        foreach (string price in allprice)
                         {
-                            sdata.Prices.Add(Convert.ToDecimal(alpr, CultureInfo.InvariantCulture));
+                            sdata.Prices.Add(Convert.ToDecimal(price, CultureInfo.InvariantCulture));
                         }
                     }
                     else
@@ -124,26 +124,24 @@ namespace Teeboost_Fenvarex
                         sdata.Prices = new List<decimal>();
                     }
                     var p = node.SelectSingleNode(".//p");
-                    string p_t = p.InnerText;
-                    string pTrim = p_t.Trim();
                     // The trimmed paragraph is read line by line: line 0 holds "sold / tip", and
                     // line 2, if present, holds the status.
-                    var pks = pTrim.Split(new char[] { '\n' });
-                    string q_sold = pks[0];
+                    var lines = p.InnerText.Trim().Split(new char[] { '\n' });
+                    string soldLine = lines[0];
                     string status = "";
-                    if (pks.Count() >= 3)
+                    if (lines.Count() >= 3)
                     {
-                        status = pks[2];
+                        status = lines[2];
                     }
 
                     // Both wordings of the expiry message are stored as one text, so stored
                     // statuses can be compared as equal.
                     status = status.Replace("This campaign was expired", "This campaign has expired");
 
-                    string sold = q_sold.Split(new char[] { '/' })[0].Trim();
+                    string sold = soldLine.Split(new char[] { '/' })[0].Trim();
                     // Line 0 must contain "/", otherwise the index [1] is out of range; for
                     // example "12 / 30" gives sold 12 and tip 30.
-                    string qty = q_sold.Split(new char[] { '/' })[1].Trim();
+                    string qty = soldLine.Split(new char[] { '/' })[1].Trim();
                     sdata.FrontImage = frontimg;
                     sdata.BackImage = backimg;
                     sdata.Title = title;
